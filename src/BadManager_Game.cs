@@ -26,7 +26,7 @@ public class BadManager_Game : MonoBehaviour {
         { 
             //游戏加弹药
             case "GamePage_FreeBullte":
-                Game_GetTherWeaper.onthisWeapon.AddButtle(20);
+                Game_GetTherWeaper.onthisWeapon.AddBullet(20);
                 GameObject.Find("ButtonPad").SendMessage("ShowAddBulletLogo", false);
                 GameObject.Find("GameController").SendMessage("ReloadGame");
             break;

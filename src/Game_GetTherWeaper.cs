@@ -10,7 +10,7 @@ public class Game_GetTherWeaper : MonoBehaviour {
 	}
 
 	//加弹药
-	public void AddButtle(int count)
+	public void AddBullet(int count)
 	{
 		Ammo += count;
 	}

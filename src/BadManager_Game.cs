@@ -11,7 +11,7 @@ public class BadManager_Game : MonoBehaviour {
 
     public void ShowVideo(string type)
     {
-        ExternalAndroidController.Inter.ObAd(type);
+        ExternalAndroidController.Instance.ObAd(type);
     }
 
     /// <summary>

@@ -38,7 +38,7 @@ public class BadManager_Level : MonoBehaviour {
 
     public void ShowVideo(string type)
     {
-        ExternalAndroidController.Inter.ObAd(type);
+        ExternalAndroidController.Instance.ObAd(type);
     }
 
     /// <summary>
@@ -94,6 +94,6 @@ public class BadManager_Level : MonoBehaviour {
 
     public void ShowAd()
     {
-        ExternalAndroidController.Inter.ObAd();
+        ExternalAndroidController.Instance.ObAd();
     }
 }

@@ -1,11 +1,11 @@
 using UnityEngine;
 
 public class ExternalAndroidController : MonoBehaviour {
-	public static ExternalAndroidController Inter;
+	public static ExternalAndroidController Instance;
 	AndroidJavaClass ads = new AndroidJavaClass("AndroidAds");
 
 	void Awake () {
-		Inter = this;
+		Instance = this;
 	}
 
 	//激励视频
